@@ -1,0 +1,85 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Button handler that unlocks chapter 1 and starts a new run. It sets LPC_1, wipes saved character
+/// and enemy progress, zeroes the roulette counts, then loads GameScene2.
+/// </summary>
+public class Game01 : MonoBehaviour
+{
+
+    public void OnClick()//ボタンをクリックすると
+    {
+        // LPHController shows a chapter link for any nonzero value. No reset handler deletes LPC
+        // keys, so the unlock outlasts every reset.
+        PlayerPrefs.SetInt("LPC_1", 1);//LPcountをゼロから1に置き換え
+        // Only the unlock is written out here. The deletions below are not flushed by this call.
+        PlayerPrefs.Save();
+        PlayerPrefs.DeleteKey("Rena_1");
+        PlayerPrefs.DeleteKey("Mio_1");
+        PlayerPrefs.DeleteKey("Rimi_1");
+        PlayerPrefs.DeleteKey("Toshimi_1");
+        PlayerPrefs.DeleteKey("Fujio_1");
+        PlayerPrefs.DeleteKey("Yasuo_1");
+        // Keys are character name plus suffix 1 to 6. The same list is repeated in Game02 and
+        // GameRevenge and must stay in step.
+        PlayerPrefs.DeleteKey("Rena_2");
+        PlayerPrefs.DeleteKey("Mio_2");
+        PlayerPrefs.DeleteKey("Rimi_2");
+        PlayerPrefs.DeleteKey("Toshimi_2");
+        PlayerPrefs.DeleteKey("Fujio_2");
+        PlayerPrefs.DeleteKey("Yasuo_2");
+        PlayerPrefs.DeleteKey("Rena_3");
+        PlayerPrefs.DeleteKey("Mio_3");
+        PlayerPrefs.DeleteKey("Rimi_3");
+        PlayerPrefs.DeleteKey("Toshimi_3");
+        PlayerPrefs.DeleteKey("Fujio_3");
+        PlayerPrefs.DeleteKey("Yasuo_3");
+        PlayerPrefs.DeleteKey("Rena_4");
+        PlayerPrefs.DeleteKey("Mio_4");
+        PlayerPrefs.DeleteKey("Rimi_4");
+        PlayerPrefs.DeleteKey("Toshimi_4");
+        PlayerPrefs.DeleteKey("Fujio_4");
+        PlayerPrefs.DeleteKey("Yasuo_4");
+        PlayerPrefs.DeleteKey("Rena_5");
+        PlayerPrefs.DeleteKey("Mio_5");
+        PlayerPrefs.DeleteKey("Rimi_5");
+        PlayerPrefs.DeleteKey("Toshimi_5");
+        PlayerPrefs.DeleteKey("Fujio_5");
+        PlayerPrefs.DeleteKey("Yasuo_5");
+        PlayerPrefs.DeleteKey("Rena_6");
+        PlayerPrefs.DeleteKey("Mio_6");
+        PlayerPrefs.DeleteKey("Rimi_6");
+        PlayerPrefs.DeleteKey("Toshimi_6");
+        PlayerPrefs.DeleteKey("Fujio_6");
+        PlayerPrefs.DeleteKey("Yasuo_6");
+
+        PlayerPrefs.DeleteKey("SPR_1");
+
+        PlayerPrefs.DeleteKey("SPEnemy_1");
+        PlayerPrefs.DeleteKey("SPEnemy_2");
+        PlayerPrefs.DeleteKey("SPEnemy_3");
+
+        // These counts live outside PlayerPrefs and survive the scene load, so they are cleared
+        // here separately.
+        RouletteController.Rena_RouletteCount = 0;
+        RouletteController.Mio_RouletteCount = 0;
+        RouletteController.Rimi_RouletteCount = 0;
+        RouletteController.Toshimi_RouletteCount = 0;
+        RouletteController.Fujio_RouletteCount = 0;
+        RouletteController.Yasuo_RouletteCount = 0;
+
+        SceneManager.LoadScene("GameScene2");
+    }
+
+    void Start()
+    {
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+    }
+
+
+}

@@ -1,0 +1,396 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Result screen for a special draw: reads the result stored in RouletteControllerSP2 and shows the
+/// matching character. Result values 1 to 6 map to Rena, Mio, Rimi, Toshimi, Fujio and Yasuo, in
+/// the same order as sprite1 to sprite6 and the six P1 objects.
+/// </summary>
+public class RouletteController22 : MonoBehaviour
+{
+    public SpriteRenderer spriteRenderer; // SpriteRendererコンポーネント
+    public Sprite sprite1; // 表示したいスプライト
+    public Sprite sprite2; // 表示したいスプライト
+    public Sprite sprite3; // 表示したいスプライト
+    public Sprite sprite4; // 表示したいスプライト
+    public Sprite sprite5; // 表示したいスプライト
+    public Sprite sprite6; // 表示したいスプライト
+
+    public GameObject Rena_P1;//レナP1
+    public GameObject Mio_P1;//ミオP1
+    public GameObject Rimi_P1;//リミP1
+    public GameObject Toshimi_P1;//トシミP1
+    public GameObject Fujio_P1;//フジオP1
+    public GameObject Yasuo_P1;//やすおP1
+
+    /// <summary>
+    /// Start runs before the first Update, so each count is raised exactly once per load of this
+    /// screen, not once per frame.
+    /// </summary>
+    void Start()
+    {
+        //今まで獲得したキャラを取得
+        var Rena_1 = PlayerPrefs.GetInt("Rena_1");
+        var Mio_1 = PlayerPrefs.GetInt("Mio_1");
+        var Rimi_1 = PlayerPrefs.GetInt("Rimi_1");
+        var Toshimi_1 = PlayerPrefs.GetInt("Toshimi_1");
+        var Fujio_1 = PlayerPrefs.GetInt("Fujio_1");
+        var Yasuo_1 = PlayerPrefs.GetInt("Yasuo_1");
+        var Rena_2 = PlayerPrefs.GetInt("Rena_2");
+        var Mio_2 = PlayerPrefs.GetInt("Mio_2");
+        var Rimi_2 = PlayerPrefs.GetInt("Rimi_2");
+        var Toshimi_2 = PlayerPrefs.GetInt("Toshimi_2");
+        var Fujio_2 = PlayerPrefs.GetInt("Fujio_2");
+        var Yasuo_2 = PlayerPrefs.GetInt("Yasuo_2");
+        var Rena_3 = PlayerPrefs.GetInt("Rena_3");
+        var Mio_3 = PlayerPrefs.GetInt("Mio_3");
+        var Rimi_3 = PlayerPrefs.GetInt("Rimi_3");
+        var Toshimi_3 = PlayerPrefs.GetInt("Toshimi_3");
+        var Fujio_3 = PlayerPrefs.GetInt("Fujio_3");
+        var Yasuo_3 = PlayerPrefs.GetInt("Yasuo_3");
+        var Rena_4 = PlayerPrefs.GetInt("Rena_4");
+        var Mio_4 = PlayerPrefs.GetInt("Mio_4");
+        var Rimi_4 = PlayerPrefs.GetInt("Rimi_4");
+        var Toshimi_4 = PlayerPrefs.GetInt("Toshimi_4");
+        var Fujio_4 = PlayerPrefs.GetInt("Fujio_4");
+        var Yasuo_4 = PlayerPrefs.GetInt("Yasuo_4");
+        var Rena_5 = PlayerPrefs.GetInt("Rena_5");
+        var Mio_5 = PlayerPrefs.GetInt("Mio_5");
+        var Rimi_5 = PlayerPrefs.GetInt("Rimi_5");
+        var Toshimi_5 = PlayerPrefs.GetInt("Toshimi_5");
+        var Fujio_5 = PlayerPrefs.GetInt("Fujio_5");
+        var Yasuo_5 = PlayerPrefs.GetInt("Yasuo_5");
+        var Rena_6 = PlayerPrefs.GetInt("Rena_6");
+        var Mio_6 = PlayerPrefs.GetInt("Mio_6");
+        var Rimi_6 = PlayerPrefs.GetInt("Rimi_6");
+        var Toshimi_6 = PlayerPrefs.GetInt("Toshimi_6");
+        var Fujio_6 = PlayerPrefs.GetInt("Fujio_6");
+        var Yasuo_6 = PlayerPrefs.GetInt("Yasuo_6");
+
+        //この回出たキャラ
+        if (RouletteControllerSP2.RouletteResultSP2 == 1)//レナだった時
+        {
+            //獲得した回数を加算する
+            RouletteController.Rena_RouletteCount += 1;
+        }
+        if (RouletteControllerSP2.RouletteResultSP2 == 2)//ミオだった時
+        {
+            RouletteController.Mio_RouletteCount += 1;
+        }
+        if (RouletteControllerSP2.RouletteResultSP2 == 3)//リミだった時
+        {
+            RouletteController.Rimi_RouletteCount += 1;
+        }
+        if (RouletteControllerSP2.RouletteResultSP2 == 4)//トシミだった時
+        {
+            RouletteController.Toshimi_RouletteCount += 1;
+        }
+        if (RouletteControllerSP2.RouletteResultSP2 == 5)//フジオだった時
+        {
+            // A Fujio result sets the count to 4 instead of adding 1, whatever it was before. That
+            // grants the extra credit: a count of 0 also jumps straight to 4.
+            RouletteController.Fujio_RouletteCount = 4;//獲得した回数を4に設定
+        }
+        if (RouletteControllerSP2.RouletteResultSP2 == 6)//やすおだった時
+        {
+            RouletteController.Yasuo_RouletteCount += 1;
+        }
+
+        // All six P1 objects start hidden, and Update turns on only the one for this result. If
+        // the result is not 1 to 6, none is shown and the click does nothing, so the screen never
+        // moves on.
+        Rena_P1.SetActive(false);
+        Mio_P1.SetActive(false);
+        Rimi_P1.SetActive(false);
+        Toshimi_P1.SetActive(false);
+        Fujio_P1.SetActive(false);
+        Yasuo_P1.SetActive(false);
+    }
+
+    /// <summary>
+    /// This runs every frame while the result holds, so the matching key is written and saved again
+    /// on every frame. The writes are idempotent because each key only ever holds 1. The if blocks
+    /// are separate checks, not an else-chain, so every block whose count matches runs in the same
+    /// frame.
+    /// </summary>
+    void Update()
+    {
+        //RouletteResultが1,2,3,4,5,6の時にそれぞれRena,Mio,Rimi,Toshimi,Fujio,Yasuoスプライトを表示する
+        if (RouletteControllerSP2.RouletteResultSP2 == 1)//レナだった時
+        {            
+            // The count is the running total from RouletteController, and only its exact value is
+            // checked. A count of 3 writes only Rena_3, since earlier keys were written on earlier
+            // wins. A count above 6 writes nothing, but the character is still shown.
+            if (RouletteController.Rena_RouletteCount == 1)//1回レナが出たことを記録する
+            {
+                PlayerPrefs.SetInt("Rena_1", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Rena_RouletteCount == 2)//2回目
+            {
+                PlayerPrefs.SetInt("Rena_2", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Rena_RouletteCount == 3)//3回目
+            {
+                PlayerPrefs.SetInt("Rena_3", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Rena_RouletteCount == 4)//4回目
+            {
+                PlayerPrefs.SetInt("Rena_4", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Rena_RouletteCount == 5)//5回目
+            {
+                PlayerPrefs.SetInt("Rena_5", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Rena_RouletteCount == 6)//6回目
+            {
+                PlayerPrefs.SetInt("Rena_6", 1);
+                PlayerPrefs.Save();
+            }
+            // The sprite and the object are set every frame. Anything else that changes them while
+            // this screen is open will be overwritten on the next frame.
+            spriteRenderer.sprite = sprite1; // スプライトを表示
+            Rena_P1.SetActive(true);//必ず表示する用
+            
+            //クリックして次へ
+            if (Input.GetMouseButtonDown(0))
+            {
+                SceneManager.LoadScene("Scene_Score");
+            }
+        }
+
+        else if (RouletteControllerSP2.RouletteResultSP2 == 2)//ミオだった時
+        {
+            if (RouletteController.Mio_RouletteCount == 1)//1回ミオが出たことを記録する
+            {
+                PlayerPrefs.SetInt("Mio_1", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Mio_RouletteCount == 2)//2回目
+            {
+                PlayerPrefs.SetInt("Mio_2", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Mio_RouletteCount == 3)//3回目
+            {
+                PlayerPrefs.SetInt("Mio_3", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Mio_RouletteCount == 4)//4回目
+            {
+                PlayerPrefs.SetInt("Mio_4", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Mio_RouletteCount == 5)//5回目
+            {
+                PlayerPrefs.SetInt("Mio_5", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Mio_RouletteCount == 6)//6回目
+            {
+                PlayerPrefs.SetInt("Mio_6", 1);
+                PlayerPrefs.Save();
+            }
+            spriteRenderer.sprite = sprite2; // スプライトを表示
+            Mio_P1.SetActive(true);
+
+            //クリックして次へ
+            if (Input.GetMouseButtonDown(0))
+            {
+                SceneManager.LoadScene("Scene_Score");
+            }
+        }
+
+        else if (RouletteControllerSP2.RouletteResultSP2 == 3)//リミだった時
+        {
+            if (RouletteController.Rimi_RouletteCount == 1)//1回リミが出たことを記録する
+            {
+                PlayerPrefs.SetInt("Rimi_1", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Rimi_RouletteCount == 2)//2回目
+            {
+                PlayerPrefs.SetInt("Rimi_2", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Rimi_RouletteCount == 3)//3回目
+            {
+                PlayerPrefs.SetInt("Rimi_3", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Rimi_RouletteCount == 4)//4回目
+            {
+                PlayerPrefs.SetInt("Rimi_4", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Rimi_RouletteCount == 5)//5回目
+            {
+                PlayerPrefs.SetInt("Rimi_5", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Rimi_RouletteCount == 6)//6回目
+            {
+                PlayerPrefs.SetInt("Rimi_6", 1);
+                PlayerPrefs.Save();
+            }
+            spriteRenderer.sprite = sprite3; // スプライトを表示
+            Rimi_P1.SetActive(true);
+
+            //クリックして次へ
+            if (Input.GetMouseButtonDown(0))
+            {
+                SceneManager.LoadScene("Scene_Score");
+            }
+        }
+        else if (RouletteControllerSP2.RouletteResultSP2 == 4)//トシミだった時
+        {
+            if (RouletteController.Toshimi_RouletteCount == 1)//1回トシミが出たことを記録する
+            {
+                PlayerPrefs.SetInt("Toshimi_1", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Toshimi_RouletteCount == 2)//2回目
+            {
+                PlayerPrefs.SetInt("Toshimi_2", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Toshimi_RouletteCount == 3)//3回目
+            {
+                PlayerPrefs.SetInt("Toshimi_3", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Toshimi_RouletteCount == 4)//4回目
+            {
+                PlayerPrefs.SetInt("Toshimi_4", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Toshimi_RouletteCount == 5)//5回目
+            {
+                PlayerPrefs.SetInt("Toshimi_5", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Toshimi_RouletteCount == 6)//6回目
+            {
+                PlayerPrefs.SetInt("Toshimi_6", 1);
+                PlayerPrefs.Save();
+            }
+            spriteRenderer.sprite = sprite4; // スプライトを表示
+            Toshimi_P1.SetActive(true);
+
+            //クリックして次へ
+            if (Input.GetMouseButtonDown(0))
+            {
+                SceneManager.LoadScene("Scene_Score");
+            }
+        }
+        else if (RouletteControllerSP2.RouletteResultSP2 == 5)//フジオだった時
+        {
+            // Start has already set the count to 4 on this screen. If the count arrives here at 1
+            // to 3, all four keys are set and the count is raised to 4. The block for 4 then
+            // matches in the same frame and repeats the same writes, which does no harm.
+            if (RouletteController.Fujio_RouletteCount == 1)//1回フジオが出たことを記録する
+            {
+                // Keys 1 to 4 are all written together, so a single special Fujio win fills the
+                // first four slots at once.
+                PlayerPrefs.SetInt("Fujio_1", 1);
+                PlayerPrefs.SetInt("Fujio_2", 1);
+                PlayerPrefs.SetInt("Fujio_3", 1);
+                PlayerPrefs.SetInt("Fujio_4", 1);
+                PlayerPrefs.Save();
+                RouletteController.Fujio_RouletteCount = 4;//4回出たことにする
+            }
+            if (RouletteController.Fujio_RouletteCount == 2)//2回目
+            {
+                PlayerPrefs.SetInt("Fujio_1", 1);
+                PlayerPrefs.SetInt("Fujio_2", 1);
+                PlayerPrefs.SetInt("Fujio_3", 1);
+                PlayerPrefs.SetInt("Fujio_4", 1);
+                PlayerPrefs.Save();
+                RouletteController.Fujio_RouletteCount = 4;
+            }
+            if (RouletteController.Fujio_RouletteCount == 3)//3回目
+            {
+                PlayerPrefs.SetInt("Fujio_1", 1);
+                PlayerPrefs.SetInt("Fujio_2", 1);
+                PlayerPrefs.SetInt("Fujio_3", 1);
+                PlayerPrefs.SetInt("Fujio_4", 1);
+                PlayerPrefs.Save();
+                RouletteController.Fujio_RouletteCount = 4;
+            }
+            if (RouletteController.Fujio_RouletteCount == 4)//4回目
+            {
+                PlayerPrefs.SetInt("Fujio_1", 1);
+                PlayerPrefs.SetInt("Fujio_2", 1);
+                PlayerPrefs.SetInt("Fujio_3", 1);
+                PlayerPrefs.SetInt("Fujio_4", 1);
+                PlayerPrefs.Save();
+                RouletteController.Fujio_RouletteCount = 4;
+            }
+            // The count is held at 4 by this screen, so Fujio_5 and Fujio_6 are written here only
+            // if some other code raises the count after Start.
+            if (RouletteController.Fujio_RouletteCount == 5)//5回目
+            {
+                PlayerPrefs.SetInt("Fujio_5", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Fujio_RouletteCount == 6)//6回目
+            {
+                PlayerPrefs.SetInt("Fujio_6", 1);
+                PlayerPrefs.Save();
+            }
+            spriteRenderer.sprite = sprite5; // スプライトを表示
+            Fujio_P1.SetActive(true);
+
+            //クリックして次へ
+            if (Input.GetMouseButtonDown(0))
+            {
+                SceneManager.LoadScene("Scene_Score");
+            }
+        }
+        else if (RouletteControllerSP2.RouletteResultSP2 == 6)//やすおだった時
+        {
+            if (RouletteController.Yasuo_RouletteCount == 1)//1回やすおが出たことを記録する
+            {
+                PlayerPrefs.SetInt("Yasuo_1", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Yasuo_RouletteCount == 2)//2回目
+            {
+                PlayerPrefs.SetInt("Yasuo_2", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Yasuo_RouletteCount == 3)//3回目
+            {
+                PlayerPrefs.SetInt("Yasuo_3", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Yasuo_RouletteCount == 4)//4回目
+            {
+                PlayerPrefs.SetInt("Yasuo_4", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Yasuo_RouletteCount == 5)//5回目
+            {
+                PlayerPrefs.SetInt("Yasuo_5", 1);
+                PlayerPrefs.Save();
+            }
+            if (RouletteController.Yasuo_RouletteCount == 6)//6回目
+            {
+                PlayerPrefs.SetInt("Yasuo_6", 1);
+                PlayerPrefs.Save();
+            }
+            spriteRenderer.sprite = sprite6; // スプライトを表示
+            Yasuo_P1.SetActive(true);
+
+            //クリックして次へ
+            if (Input.GetMouseButtonDown(0))
+            {
+                SceneManager.LoadScene("Scene_Score");
+            }
+        }
+    }
+}
