@@ -32,15 +32,22 @@ public class JobTests : GameTest
         Assert.All(Names, name => Assert.Equal(0, Count(name)));
     }
 
+    // The press plays the button's sound, and 1.7 s later the next scene loads.
+    static void AssertPressPlaysThenLoads(string button, string next)
+    {
+        var scene = Engine.Scene;
+        Play("press " + button);
+        Assert.True(Find(button).GetComponent<AudioSource>().isPlaying);
+        Play("frames 98");
+        Assert.Equal(scene, Engine.Scene);
+        Play("frames 5");
+        Assert.Equal(next, Engine.Scene);
+    }
+
     [Fact]
     public void TitlePlaysItsSoundAndLoadsTheChapterScreen()
     {
-        Play("press Game_Top");
-        Assert.True(Find("Game_Top").GetComponent<AudioSource>().isPlaying);
-        Play("frames 98");
-        Assert.Equal("Scene_Top", Engine.Scene);
-        Play("frames 5");
-        Assert.Equal("GameScene2", Engine.Scene);
+        AssertPressPlaysThenLoads("Game_Top", "GameScene2");
     }
 
     [Fact]
@@ -80,12 +87,7 @@ public class JobTests : GameTest
     public void SecretPlaysItsSoundAndLoadsTheWheel()
     {
         Load("GameScene2");
-        Play("press Game_Secret");
-        Assert.True(Find("Game_Secret").GetComponent<AudioSource>().isPlaying);
-        Play("frames 98");
-        Assert.Equal("GameScene2", Engine.Scene);
-        Play("frames 5");
-        Assert.Equal("Scene_Roulette", Engine.Scene);
+        AssertPressPlaysThenLoads("Game_Secret", "Scene_Roulette");
     }
 
     [Fact]
@@ -235,7 +237,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void SpecialDrawsSetTheirOwnCharacterToFour()
+    public void SpecialDrawsSetTheirOwnCharacterToFourEvenFromFive()
     {
         RouletteControllerSP1.RouletteResultSP1 = 4;
         RouletteControllerSP2.RouletteResultSP2 = 5;
@@ -243,6 +245,7 @@ public class JobTests : GameTest
         for (var wheel = 1; wheel <= 3; wheel++)
         {
             var name = Names[wheel + 2];
+            SetCount(name, 5);
             Load("Scene_Roulette2" + wheel);
             Play("frames 1");
             Assert.Equal(4, Count(name));

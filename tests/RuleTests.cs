@@ -4,8 +4,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules that the jobs rest on: the wheels' sector maps, the count to stage rule, the special
-/// draws' jump to 4, the confirm button with no choice and the result screen's two panels.
+/// The rules that the jobs rest on: the wheels' sector maps, the count to stage rule, the confirm
+/// button with no choice and the result screen's two panels.
 /// </summary>
 public class RuleTests : GameTest
 {
@@ -46,23 +46,6 @@ public class RuleTests : GameTest
         Play("frames 1");
         Assert.Equal(7, Count("Rena"));
         Assert.Equal(new int[6], Flags("Rena"));
-    }
-
-    [Fact]
-    public void SpecialDrawsSetTheirCharacterToFourEvenFromFive()
-    {
-        RouletteControllerSP1.RouletteResultSP1 = 4;
-        RouletteControllerSP2.RouletteResultSP2 = 5;
-        RouletteControllerSP3.RouletteResultSP3 = 6;
-        for (var wheel = 1; wheel <= 3; wheel++)
-        {
-            var name = Names[wheel + 2];
-            SetCount(name, 5);
-            Load("Scene_Roulette2" + wheel);
-            Play("frames 1");
-            Assert.Equal(4, Count(name));
-            Assert.Equal(new[] { 1, 1, 1, 1, 0, 0 }, Flags(name));
-        }
     }
 
     [Fact]
