@@ -127,13 +127,18 @@ public class JobTests : GameTest
     [Fact]
     public void ScoreBoardShowsEachMarkExactlyWhenItsFlagIsOne()
     {
-        PlayerPrefs.SetInt("Rena_1", 1);
-        PlayerPrefs.SetInt("Rimi_3", 1);
-        PlayerPrefs.SetInt("Yasuo_6", 1);
-        PlayerPrefs.SetInt("Mio_2", 2);
-        Load("Scene_Score");
-        var marks = Names.SelectMany(name => Enumerable.Range(1, 6).Select(stage => name + "_" + stage));
-        Assert.Equal(new[] { "Rena_1", "Rimi_3", "Yasuo_6" }, marks.Where(Shown));
+        var marks = Names.SelectMany(name => Enumerable.Range(1, 6).Select(stage => name + "_" + stage)).ToArray();
+        // Every other mark set to 1, the rest to 2, then the other way round.
+        for (var half = 0; half < 2; half++)
+        {
+            var set = marks.Where((mark, index) => (index + index / 6) % 2 == half).ToArray();
+            foreach (var mark in marks)
+            {
+                PlayerPrefs.SetInt(mark, set.Contains(mark) ? 1 : 2);
+            }
+            Load("Scene_Score");
+            Assert.Equal(set, marks.Where(Shown));
+        }
     }
 
     [Fact]
@@ -287,8 +292,10 @@ public class JobTests : GameTest
     [Fact]
     public void ClearScreenZeroesTheCountsAndReturns()
     {
-        SetCount("Rena", 3);
-        SetCount("Yasuo", 6);
+        foreach (var name in Names)
+        {
+            SetCount(name, 3);
+        }
         Load("Scene_LPR1");
         Assert.All(Names, name => Assert.Equal(0, Count(name)));
         Play("press GameClear");
@@ -298,7 +305,10 @@ public class JobTests : GameTest
     [Fact]
     public void QuitZeroesTheCountsEndsTheGameAndWritesThePrefs()
     {
-        SetCount("Mio", 2);
+        foreach (var name in Names)
+        {
+            SetCount(name, 3);
+        }
         PlayerPrefs.SetInt("Mio_2", 1);
         Play("press GameClose");
         Assert.True(Engine.Quit);
