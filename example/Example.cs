@@ -12,7 +12,7 @@ using UnityEngine;
 public static class Example
 {
     // Each scene's objects, and the scripts each carries.
-    public static readonly Dictionary<string, string> SceneTable = new Dictionary<string, string>
+    static readonly Dictionary<string, string> SceneTable = new Dictionary<string, string>
     {
         ["Scene_Top"] = "Game_Top: Game_Top, AudioSource · BGM: SoundScript · GameClose: GameClose",
         ["GameScene2"] = "LPH: LPHController · LPHP_1: PictorePlay1 · LPHP_2: PictorePlay2 · Game_Secret: Game_Secret, AudioSource",

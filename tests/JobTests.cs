@@ -26,6 +26,14 @@ public class JobTests : GameTest
         }
     }
 
+    // The result screen after its first frame: which of these objects it shows.
+    static string[] ResultScreen(string[] names)
+    {
+        Load("Scene_Result");
+        Play("frames 1");
+        return names.Where(Shown).ToArray();
+    }
+
     static void AssertNoProgress()
     {
         Assert.All(ProgressKeys, key => Assert.Equal(0, PlayerPrefs.GetInt(key)));
@@ -154,22 +162,17 @@ public class JobTests : GameTest
     [Fact]
     public void ResultScreenShowsTheLossAndTheSpecialOffer()
     {
-        Load("Scene_Result");
-        Play("frames 1");
-        Assert.Equal(new[] { "NextC" }, Panels.Where(Shown));
+        Assert.Equal(new[] { "NextC" }, ResultScreen(Panels));
         PlayerPrefs.SetInt("Toshimi_6", 1);
-        Load("Scene_Result");
-        Play("frames 1");
-        Assert.Equal(new[] { "ResultC", "SPR_P2" }, Panels.Where(Shown));
+        Assert.Equal(new[] { "ResultC", "SPR_P2" }, ResultScreen(Panels));
         PlayerPrefs.DeleteKey("Toshimi_6");
         PlayerPrefs.SetInt("Mio_3", 1);
-        Load("Scene_Result");
-        Play("frames 1");
-        Assert.Equal(new[] { "SPRO", "SPRN", "SPR_P1" }, Panels.Where(Shown));
+        Assert.Equal(new[] { "SPRO", "SPRN", "SPR_P1" }, ResultScreen(Panels));
+        // A loss and an offer at once show both panels.
+        PlayerPrefs.SetInt("Toshimi_6", 1);
+        Assert.Equal(new[] { "ResultC", "SPRO", "SPRN", "SPR_P1", "SPR_P2" }, ResultScreen(Panels));
         PlayerPrefs.SetInt("SPR_1", 1);
-        Load("Scene_Result");
-        Play("frames 1");
-        Assert.Equal(new[] { "NextC" }, Panels.Where(Shown));
+        Assert.Equal(new[] { "ResultC", "SPR_P2" }, ResultScreen(Panels));
     }
 
     [Fact]
@@ -177,14 +180,10 @@ public class JobTests : GameTest
     {
         var banners = Names.Select(name => name + "_Win").Concat(new[] { "RevengeBtn", "ClearBtn" }).ToArray();
         PlayerPrefs.SetInt("Rimi_6", 1);
-        Load("Scene_Result");
-        Play("frames 1");
-        Assert.Equal(new[] { "Rimi_Win", "RevengeBtn" }, banners.Where(Shown));
+        Assert.Equal(new[] { "Rimi_Win", "RevengeBtn" }, ResultScreen(banners));
         PlayerPrefs.DeleteKey("Rimi_6");
         PlayerPrefs.SetInt("Fujio_6", 1);
-        Load("Scene_Result");
-        Play("frames 1");
-        Assert.Equal(new[] { "Fujio_Win", "ClearBtn" }, banners.Where(Shown));
+        Assert.Equal(new[] { "Fujio_Win", "ClearBtn" }, ResultScreen(banners));
     }
 
     [Fact]

@@ -4,8 +4,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules that the jobs rest on: the wheels' sector maps, the count to stage rule, the confirm
-/// button with no choice and the result screen's two panels.
+/// The rules that the jobs rest on: the wheels' sector maps, the count to stage rule and the confirm
+/// button with no choice.
 /// </summary>
 public class RuleTests : GameTest
 {
@@ -55,15 +55,5 @@ public class RuleTests : GameTest
         Find("OKbtn").SetActive(true);
         Play("press OKbtn", "frames 1");
         Assert.Equal("Scene_SP_Roulette", Engine.Scene);
-    }
-
-    [Fact]
-    public void ResultScreenWithALossAndAnOfferShowsBothPanels()
-    {
-        PlayerPrefs.SetInt("Yasuo_6", 1);
-        PlayerPrefs.SetInt("Rimi_3", 1);
-        Load("Scene_Result");
-        Play("frames 1");
-        Assert.Equal(new[] { "ResultC", "SPRO", "SPRN", "SPR_P1", "SPR_P2" }, new[] { "NextC", "ResultC", "SPRO", "SPRN", "SPR_P1", "SPR_P2" }.Where(Shown));
     }
 }
