@@ -90,10 +90,9 @@ public class RouletteController21 : MonoBehaviour
 
         if (RouletteControllerSP1.RouletteResultSP1 == 4)
         {
-            // Toshimi is the one character not incremented here. A draw from this roulette sets
-            // the count to exactly 4, whatever it was before. Earlier draws are overwritten, so a
-            // count of 5 or 6 falls back to 4.
-            RouletteController.Toshimi_RouletteCount = 4;
+            // A draw from this roulette raises Toshimi's count to 4 at the least: a lower count
+            // jumps to 4, and a count of 4 or more goes up by one as the others do.
+            RouletteController.Toshimi_RouletteCount = System.Math.Max(RouletteController.Toshimi_RouletteCount + 1, 4);
         }
 
 
@@ -271,10 +270,10 @@ public class RouletteController21 : MonoBehaviour
 
         else if (RouletteControllerSP1.RouletteResultSP1 == 4)
         {
-            // Because Start already pinned the count to 4, the ==4 block below is the one that
-            // normally runs. Counts 1 to 3 reach this code only if something changes the count
-            // after Start. Each of these blocks unlocks stages 1 to 4 together rather than a
-            // single stage.
+            // Because Start already raised the count to 4 or more, the blocks for 4 to 6 below are
+            // the ones that normally run. Counts 1 to 3 reach this code only if something changes
+            // the count after Start. Each of these blocks unlocks stages 1 to 4 together rather
+            // than a single stage.
             if (RouletteController.Toshimi_RouletteCount == 1)
             {         
                     PlayerPrefs.SetInt("Toshimi_1", 1);
@@ -319,8 +318,7 @@ public class RouletteController21 : MonoBehaviour
                 RouletteController.Toshimi_RouletteCount = 4;
             }
 
-                 // Reachable only if the count is set to 5 or 6 after Start. The blocks above
-                 // never leave it at either value.
+                 // Reached when Start raised a count of 4 or 5 by one.
                  if (RouletteController.Toshimi_RouletteCount == 5)
                 {
                     PlayerPrefs.SetInt("Toshimi_5", 1);

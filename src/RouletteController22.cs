@@ -87,9 +87,9 @@ public class RouletteController22 : MonoBehaviour
         }
         if (RouletteControllerSP2.RouletteResultSP2 == 5)//フジオだった時
         {
-            // A Fujio result sets the count to 4 instead of adding 1, whatever it was before. That
-            // grants the extra credit: a count of 0 also jumps straight to 4.
-            RouletteController.Fujio_RouletteCount = 4;//獲得した回数を4に設定
+            // A Fujio result raises the count to 4 at the least. That grants the extra credit: a
+            // count of 0 jumps straight to 4, and a count of 4 or more goes up by 1 as usual.
+            RouletteController.Fujio_RouletteCount = System.Math.Max(RouletteController.Fujio_RouletteCount + 1, 4);//獲得した回数を4に設定
         }
         if (RouletteControllerSP2.RouletteResultSP2 == 6)//やすおだった時
         {
@@ -289,9 +289,9 @@ public class RouletteController22 : MonoBehaviour
         }
         else if (RouletteControllerSP2.RouletteResultSP2 == 5)//フジオだった時
         {
-            // Start has already set the count to 4 on this screen. If the count arrives here at 1
-            // to 3, all four keys are set and the count is raised to 4. The block for 4 then
-            // matches in the same frame and repeats the same writes, which does no harm.
+            // Start has already raised the count to 4 or more on this screen. If the count arrives
+            // here at 1 to 3, all four keys are set and the count is raised to 4. The block for 4
+            // then matches in the same frame and repeats the same writes, which does no harm.
             if (RouletteController.Fujio_RouletteCount == 1)//1回フジオが出たことを記録する
             {
                 // Keys 1 to 4 are all written together, so a single special Fujio win fills the
@@ -330,8 +330,7 @@ public class RouletteController22 : MonoBehaviour
                 PlayerPrefs.Save();
                 RouletteController.Fujio_RouletteCount = 4;
             }
-            // The count is held at 4 by this screen, so Fujio_5 and Fujio_6 are written here only
-            // if some other code raises the count after Start.
+            // Fujio_5 and Fujio_6 are written when Start raised a count of 4 or 5 by one.
             if (RouletteController.Fujio_RouletteCount == 5)//5回目
             {
                 PlayerPrefs.SetInt("Fujio_5", 1);

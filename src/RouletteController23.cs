@@ -91,9 +91,9 @@ public class RouletteController23 : MonoBehaviour
         }
         if (RouletteControllerSP3.RouletteResultSP3 == 6)//やすおだった時
         {
-            // A Yasuo result sets the count to 4 rather than adding 1. A lower count is raised,
-            // and a count above 4 is brought back down to 4.
-            RouletteController.Yasuo_RouletteCount = 4;//獲得した回数を4に設定
+            // A Yasuo result raises the count to 4 at the least. A lower count jumps to 4, and a
+            // count of 4 or more goes up by 1 as usual.
+            RouletteController.Yasuo_RouletteCount = System.Math.Max(RouletteController.Yasuo_RouletteCount + 1, 4);//獲得した回数を4に設定
         }
 
         // Every P1 object is hidden here, and Update shows only the one for this result. A result
@@ -327,8 +327,8 @@ public class RouletteController23 : MonoBehaviour
         }
         else if (RouletteControllerSP3.RouletteResultSP3 == 6)//やすおだった時
         {
-            // Start has already forced the count to 4. Counts of 1 to 3 are raised to 4 and then
-            // also match the block for 4 in the same frame, so keys 1 to 4 end up set.
+            // Start has already raised the count to 4 or more. Counts of 1 to 3 are raised to 4 and
+            // then also match the block for 4 in the same frame, so keys 1 to 4 end up set.
             if (RouletteController.Yasuo_RouletteCount == 1)//1回やすおが出たことを記録する
             {
                 // A single special Yasuo win marks all of the first four slots.
@@ -366,8 +366,7 @@ public class RouletteController23 : MonoBehaviour
                 PlayerPrefs.Save();
                 RouletteController.Yasuo_RouletteCount = 4;
             }
-            // With the count held at 4, Yasuo_5 and Yasuo_6 are reached here only if other code
-            // raises the count after Start.
+            // Yasuo_5 and Yasuo_6 are reached when Start raised a count of 4 or 5 by one.
             if (RouletteController.Yasuo_RouletteCount == 5)//5回目
             {
                 PlayerPrefs.SetInt("Yasuo_5", 1);

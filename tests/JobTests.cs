@@ -241,7 +241,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void SpecialDrawsSetTheirOwnCharacterToFourEvenFromFive()
+    public void SpecialDrawsRaiseTheirOwnCharacterToFourThenCountOn()
     {
         RouletteControllerSP1.RouletteResultSP1 = 4;
         RouletteControllerSP2.RouletteResultSP2 = 5;
@@ -249,7 +249,7 @@ public class JobTests : GameTest
         for (var wheel = 1; wheel <= 3; wheel++)
         {
             var name = Names[wheel + 2];
-            SetCount(name, 5);
+            SetCount(name, 1);
             Load("Scene_Roulette2" + wheel);
             Play("frames 1");
             Assert.Equal(4, Count(name));
@@ -258,6 +258,14 @@ public class JobTests : GameTest
             Assert.Equal("sprite" + (wheel + 3), Sprite());
             Play("click");
             Assert.Equal("Scene_Score", Engine.Scene);
+            // From 4 on, a draw adds one, so stages 5 and 6 follow.
+            for (var count = 5; count <= 6; count++)
+            {
+                Load("Scene_Roulette2" + wheel);
+                Play("frames 1");
+                Assert.Equal(count, Count(name));
+            }
+            Assert.Equal(new[] { 1, 1, 1, 1, 1, 1 }, Flags(name));
         }
     }
 
