@@ -32,6 +32,14 @@ public class Game_Top : MonoBehaviour
         int LPC07 = PlayerPrefs.GetInt("LPC_7");
         int LPC08 = PlayerPrefs.GetInt("LPC_8");
         int LPC09 = PlayerPrefs.GetInt("LPC_9");
+        // The draw counts are kept only in memory, so a new start of the game takes them back from
+        // the saved stage flags, and the draws go on where they stopped.
+        RouletteController.Rena_RouletteCount = RouletteController.SavedCount("Rena");
+        RouletteController.Mio_RouletteCount = RouletteController.SavedCount("Mio");
+        RouletteController.Rimi_RouletteCount = RouletteController.SavedCount("Rimi");
+        RouletteController.Toshimi_RouletteCount = RouletteController.SavedCount("Toshimi");
+        RouletteController.Fujio_RouletteCount = RouletteController.SavedCount("Fujio");
+        RouletteController.Yasuo_RouletteCount = RouletteController.SavedCount("Yasuo");
     }
 
     // Update is called once per frame

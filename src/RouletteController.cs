@@ -18,6 +18,20 @@ public class RouletteController : MonoBehaviour
     public static int Fujio_RouletteCount;
     public static int Yasuo_RouletteCount;
 
+    /// <summary>
+    /// The count that a character's saved stage flags stand for. A count of n saves stage n, so it
+    /// is the highest stage saved.
+    /// </summary>
+    public static int SavedCount(string name)
+    {
+        var stage = 6;
+        while (stage > 0 && PlayerPrefs.GetInt(name + "_" + stage) != 1)
+        {
+            stage--;
+        }
+        return stage;
+    }
+
     void Start()
     {
         RouletteCount = 0;

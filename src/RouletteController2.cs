@@ -78,8 +78,8 @@ public class RouletteController2 : MonoBehaviour
 
 
         // Counts are static fields on RouletteController, so they survive scene loads within a
-        // session. This class does not save them, so they start again from whatever that class
-        // holds at launch. Example: a count of 0 becomes 1 on the first Rena draw, and the next
+        // session. This class does not save them: at launch, Game_Top takes them back from the
+        // saved flags. Example: a count of 0 becomes 1 on the first Rena draw, and the next
         // Update unlocks Rena_1.
         if (RouletteController.RouletteResult == 1)
         {

@@ -324,7 +324,7 @@ public class JobTests : GameTest
     }
 
     [Fact]
-    public void SavedProgressShowsAfterARestart()
+    public void SavedProgressShowsAndGoesOnAfterARestart()
     {
         RouletteController.RouletteResult = 3;
         Load("Scene_Roulette2");
@@ -332,5 +332,9 @@ public class JobTests : GameTest
         Restart();
         Load("Scene_Score");
         Assert.True(Shown("Rimi_1"));
+        RouletteController.RouletteResult = 3;
+        Load("Scene_Roulette2");
+        Play("frames 1");
+        Assert.Equal(new[] { 1, 1, 0, 0, 0, 0 }, Flags("Rimi"));
     }
 }
