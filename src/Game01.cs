@@ -13,8 +13,6 @@ public class Game01 : MonoBehaviour
         // LPHController shows a chapter link for any nonzero value. No reset handler deletes LPC
         // keys, so the unlock outlasts every reset.
         PlayerPrefs.SetInt("LPC_1", 1);//LPcountをゼロから1に置き換え
-        // Only the unlock is written out here. The deletions below are not flushed by this call.
-        PlayerPrefs.Save();
         PlayerPrefs.DeleteKey("Rena_1");
         PlayerPrefs.DeleteKey("Mio_1");
         PlayerPrefs.DeleteKey("Rimi_1");
@@ -59,6 +57,8 @@ public class Game01 : MonoBehaviour
         PlayerPrefs.DeleteKey("SPEnemy_1");
         PlayerPrefs.DeleteKey("SPEnemy_2");
         PlayerPrefs.DeleteKey("SPEnemy_3");
+        // The unlock and the deletions are written out together.
+        PlayerPrefs.Save();
 
         // These counts live outside PlayerPrefs and survive the scene load, so they are cleared
         // here separately.

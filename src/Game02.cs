@@ -12,8 +12,6 @@ public class Game02 : MonoBehaviour
         // Any nonzero value shows the second chapter link in LPHController. No reset handler
         // clears this key.
         PlayerPrefs.SetInt("LPC_2", 1);//LPcountをゼロから1に置き換え
-        // Only the unlock is flushed here. The deletions below are not saved by this call.
-        PlayerPrefs.Save();
         PlayerPrefs.DeleteKey("Rena_1");
         PlayerPrefs.DeleteKey("Mio_1");
         PlayerPrefs.DeleteKey("Rimi_1");
@@ -58,6 +56,8 @@ public class Game02 : MonoBehaviour
         PlayerPrefs.DeleteKey("SPEnemy_1");
         PlayerPrefs.DeleteKey("SPEnemy_2");
         PlayerPrefs.DeleteKey("SPEnemy_3");
+        // The unlock and the deletions are written out together.
+        PlayerPrefs.Save();
 
         // Roulette counts are held outside PlayerPrefs and survive LoadScene, so they must be
         // zeroed alongside the deleted keys.

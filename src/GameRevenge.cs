@@ -12,8 +12,6 @@ public class GameRevenge : MonoBehaviour
 
     public void OnClick()//ボタンをクリックすると
     {
-        // Nothing calls Save here. The deletions stay in memory until Unity next writes
-        // preferences.
         PlayerPrefs.DeleteKey("Rena_1");
         PlayerPrefs.DeleteKey("Mio_1");
         PlayerPrefs.DeleteKey("Rimi_1");
@@ -58,6 +56,7 @@ public class GameRevenge : MonoBehaviour
         PlayerPrefs.DeleteKey("SPEnemy_1");
         PlayerPrefs.DeleteKey("SPEnemy_2");
         PlayerPrefs.DeleteKey("SPEnemy_3");
+        PlayerPrefs.Save();
 
         // These counts are not stored in PlayerPrefs, so deleting the keys alone would leave them
         // from the last run.
