@@ -23,7 +23,7 @@ public class Game_Secret : MonoBehaviour
     {
         // GetInt returns 0 for a missing key, so progress removed by the reset handlers reads as
         // 0.
-        int CRN = PlayerPrefs.GetInt("Rena_1");
+        int Rena = PlayerPrefs.GetInt("Rena_1");
         int Mio = PlayerPrefs.GetInt("Mio_1");
         int Rimi = PlayerPrefs.GetInt("Rimi_1");
         int Toshimi = PlayerPrefs.GetInt("Toshimi_1");
