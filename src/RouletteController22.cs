@@ -89,7 +89,7 @@ public class RouletteController22 : MonoBehaviour
         {
             // A Fujio result raises the count to 4 at the least. That grants the extra credit: a
             // count of 0 jumps straight to 4, and a count of 4 or more goes up by 1 as usual.
-            RouletteController.Fujio_RouletteCount = System.Math.Max(RouletteController.Fujio_RouletteCount + 1, 4);//獲得した回数を4に設定
+            RouletteController.Fujio_RouletteCount = System.Math.Max(RouletteController.Fujio_RouletteCount + 1, 4);//獲得した回数を4以上に設定
         }
         if (RouletteControllerSP2.RouletteResultSP2 == 6)//やすおだった時
         {

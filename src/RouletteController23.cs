@@ -93,7 +93,7 @@ public class RouletteController23 : MonoBehaviour
         {
             // A Yasuo result raises the count to 4 at the least. A lower count jumps to 4, and a
             // count of 4 or more goes up by 1 as usual.
-            RouletteController.Yasuo_RouletteCount = System.Math.Max(RouletteController.Yasuo_RouletteCount + 1, 4);//獲得した回数を4に設定
+            RouletteController.Yasuo_RouletteCount = System.Math.Max(RouletteController.Yasuo_RouletteCount + 1, 4);//獲得した回数を4以上に設定
         }
 
         // Every P1 object is hidden here, and Update shows only the one for this result. A result
